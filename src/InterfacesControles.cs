@@ -139,8 +139,8 @@ namespace InterfacesControles
         /// </summary>
         public void ClearMailBox()
             {
-                // Only the list is emptied: the handlers added in AddNews stay attached, so
-                // removed objects can still raise UpdateNews through this box.
+                // on détache l'écouteur posé par AddNews avant de vider la liste
+                foreach (INews news in _NewsList) news.UpdateNews -= this.OnUpdateNews;
                 _NewsList.Clear();
 
            }
@@ -204,11 +204,11 @@ namespace InterfacesControles
         #region INews Members
         
         /// <summary>
-        /// Raises no event here, so changing Information never notifies the mail box; only the flag
-        /// returned by getNewsEnabled changes.
+        /// Prévient ses écouteurs (la boite au lettre) avec l'objet lui-même
         /// </summary>
         public void SetUpdateNews()
         {
+            if (UpdateNews != null) UpdateNews(this);
         }
         
 
