@@ -81,7 +81,6 @@ namespace InterfacesControles.Tests
         public void classNewsDeTest_InformationMarqueLesNews()
         {
             classNewsDeTest a = new classNewsDeTest("a");
-            a.SetUpdateNews();
 
             Assert.False(a.getNewsEnabled());
             a.Information = a.Information;
